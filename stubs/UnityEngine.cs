@@ -5,7 +5,6 @@ namespace UnityEngine {
     public class MonoBehaviour {
         public bool enabled = true;
 
-        // as the engine calls Start and Update
         public void SendMessage (string methodName) {
             GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
         }
