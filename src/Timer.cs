@@ -15,6 +15,7 @@ public class Timer : MonoBehaviour {
 
     private uint xorTime1;
     private uint xorTime2;
+    private float restTime;
 
 	void Start () {
         // variables
@@ -28,10 +29,12 @@ public class Timer : MonoBehaviour {
 	void Update () {
         // Each value is stored as two halves whose XOR is the real number; the halves are
         // re-randomised every frame. The check value counts elapsed milliseconds up from zero.
-        uint checkXorTimeDecrypt = (checkXorTime1 ^ checkXorTime2) + (uint) (Time.deltaTime * 1000F);
+        restTime += Time.deltaTime * 1000F;
+        uint checkXorTimeDecrypt = (checkXorTime1 ^ checkXorTime2) + (uint) restTime;
         // Remaining milliseconds count down from 30000. Unsigned subtraction below zero wraps to a
         // huge value, which then fails the under-1000000 test.
-        uint xorTimeDecrypt = (xorTime1 ^ xorTime2) - (uint) (Time.deltaTime * 1000F);
+        uint xorTimeDecrypt = (xorTime1 ^ xorTime2) - (uint) restTime;
+        restTime %= 1F;
 
         if (checkXorTimeDecrypt > 30000U) {
             // Timer failed or ended

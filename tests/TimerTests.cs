@@ -17,7 +17,9 @@ public class TimerTests {
 
     [Fact]
     public void CountsDownWholeSeconds () {
-        Frame(0.5F);
+        for (int i = 0; i < 1024; i++) {
+            Frame(1F / 2048);
+        }
         Assert.Equal("29", timer.text.text);
         Frame(29.5F);
         Assert.Equal("0", timer.text.text);
